@@ -1,0 +1,34 @@
+namespace FP
+{
+	// FileParser
+	// Extends reading a file into
+	// useful structures
+	public class FileParser {
+
+		public FileParser()
+		{
+		}
+
+		// Given a TextReader (fstr) nprops deep, read
+		// nprops lines of text from the TextReader
+		// and add them to the hashtable
+		public static System.Collections.Hashtable
+		GetProperties(System.IO.TextReader fstr, int nprops)
+		{
+			System.Collections.Hashtable ht = new
+			System.Collections.Hashtable(3);
+
+			for (int i=0; i<nprops; i++) {
+				string oneline = fstr.ReadLine();
+				// Splits at the first colon only, so "a:b:c" gives key "a" and value "b:c".
+				int eqpos = oneline.IndexOf(":");
+				string key = oneline.Substring(0,eqpos);
+				string val = oneline.Substring(eqpos+1,
+					oneline.Length - eqpos - 1);
+				// A repeated key keeps the last line's value.
+				ht[key]=val;
+			}
+			return ht;
+		}
+	}
+}
