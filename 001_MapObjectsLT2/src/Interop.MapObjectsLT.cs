@@ -83,9 +83,23 @@ namespace MapObjectsLT2
 	[Guid("ABC866DB-7C46-11D3-9F75-00C04F796AAD")]
 	[ClassInterface(ClassInterfaceType.None)]
 	[TypeLibType(TypeLibTypeFlags.FCanCreate)]
-	[ComImport]
 	public class RectangleClass : IMoRectangle, Rectangle
 	{
+		#region Bounds
+
+		[DispId(1)]
+		public virtual double Left { get; set; }
+
+		[DispId(2)]
+		public virtual double Top { get; set; }
+
+		[DispId(3)]
+		public virtual double Right { get; set; }
+
+		[DispId(4)]
+		public virtual double Bottom { get; set; }
+		#endregion
+
 		#region IMoRectangle Members
 
 		[DispId(12)]
@@ -157,6 +171,21 @@ namespace MapObjectsLT2
 	[ComImport]
 	public class TableDescClass : IMoTableDesc, TableDesc
 	{
+		#region IMoTableDesc Properties
+
+		[DispId(1)]
+		public virtual extern short FieldCount
+		{
+			[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+			get;
+		}
+
+		[SpecialName]
+		[DispId(2)]
+		[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+		public extern virtual string get_FieldName(short index);
+		#endregion
+
 		#region IMoTableDesc Members
 
 		/// <summary>
@@ -196,6 +225,37 @@ namespace MapObjectsLT2
 	[ComImport]
 	public class RecordsetClass : IMoRecordset, Recordset
 	{
+		#region IMoRecordset Properties
+
+		[DispId(1)]
+		public virtual extern int Count
+		{
+			[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+			get;
+		}
+
+		[DispId(2)]
+		public virtual extern bool EOF
+		{
+			[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+			get;
+		}
+
+		[DispId(3)]
+		public virtual extern Fields Fields
+		{
+			[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+			get;
+		}
+
+		[DispId(4)]
+		public virtual extern TableDesc TableDesc
+		{
+			[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+			get;
+		}
+		#endregion
+
 		#region IMoRecordset Members
 
 		/// <summary>

@@ -16,6 +16,61 @@ namespace MapObjectsLT2 {
 	public class MapLayerClass :
  IMoMapLayer, MapLayer {
 
+		[DispId(1)]
+		public virtual extern string File
+		{
+			[MethodImpl (MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			get;
+			[MethodImpl (MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			set;
+		}
+
+		[DispId(2)]
+		public virtual extern string Name
+		{
+			[MethodImpl (MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			get;
+			[MethodImpl (MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			set;
+		}
+
+		[DispId(3)]
+		public virtual extern bool Valid
+		{
+			[MethodImpl (MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			get;
+		}
+
+		[DispId(4)]
+		public virtual extern ShapeTypeConstants ShapeType
+		{
+			[MethodImpl (MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			get;
+		}
+
+		[DispId(5)]
+		public virtual extern Symbol Symbol
+		{
+			[MethodImpl (MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			get;
+		}
+
+		[DispId(6)]
+		public virtual extern bool Visible
+		{
+			[MethodImpl (MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			get;
+			[MethodImpl (MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			set;
+		}
+
+		[DispId(7)]
+		public virtual extern Rectangle Extent
+		{
+			[MethodImpl (MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+			get;
+		}
+
 		// methods
 		[MethodImpl (MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
 		[DispId (12)]

@@ -13,6 +13,17 @@ namespace MapObjectsLT2
     public interface IMoRectangle
     {
         /// <summary>
+        /// The bounds in map units; Top is the larger Y, as the map's Y grows upwards.
+        /// </summary>
+        [DispId(1)]
+        double Left { [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)] set; }
+        [DispId(2)]
+        double Top { [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)] set; }
+        [DispId(3)]
+        double Right { [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)] set; }
+        [DispId(4)]
+        double Bottom { [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)] set; }
+        /// <summary>
         /// PreserveSig with InternalCall means the runtime forwards the call to the COM object; a
         /// failing HRESULT is not turned into a managed exception by these attributes alone.
         /// </summary>
@@ -56,6 +67,10 @@ namespace MapObjectsLT2
     [ComImport, TypeLibType((short) 0x1000), InterfaceType((short) 2), Guid("755CF0B8-7CD4-11D3-9F75-00C04F796AAD")]
     public interface IMoTableDesc
     {
+        [DispId(1)]
+        short FieldCount { [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)] get; }
+        [SpecialName, DispId(2), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        string get_FieldName(short index);
         /// <summary>
         /// Field accessors take a short index and are exposed as indexed properties through
         /// SpecialName get_ methods; the index is limited to the short range.
@@ -110,6 +125,8 @@ namespace MapObjectsLT2
     [ComImport, TypeLibType(TypeLibTypeFlags.FCanCreate), Guid("412DAF13-6244-11D3-9F69-00C04F796AAD"), DefaultMember("_Item"), ClassInterface(ClassInterfaceType.None)]
     public class LayersClass : IMoLayers, Layers
     {
+        [DispId(1)]
+        public virtual extern short Count { [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)] get; }
         [return: MarshalAs(UnmanagedType.IDispatch)]
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(2)]
         public virtual extern object Item([MarshalAs(UnmanagedType.Struct)] object index);

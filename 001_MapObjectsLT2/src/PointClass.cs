@@ -7,13 +7,18 @@ namespace MapObjectsLT2 {
 	/// Point wrapper; DistanceTo and GetCrossings accept any automation shape as IDispatch.
 	/// </summary>
 	[
-		ComImport(),
 		TypeLibType((short)(TypeLibTypeFlags.FCanCreate)),
 		Guid("ABC866DF-7C46-11D3-9F75-00C04F796AAD"),
 		ClassInterface (ClassInterfaceType.None)
 	]
 	public class PointClass :
  IMoPoint, Point {
+
+		// plain values
+		[DispId(1)]
+		public virtual double X { get; set; }
+		[DispId(2)]
+		public virtual double Y { get; set; }
 
 		// methods
 		[MethodImpl (MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]

@@ -166,7 +166,7 @@ namespace MOLTLegend
 			MapObjectsLT2.Point point = mapObj.ToMapPoint((float)X, (float)Y);
 
 			// Polygon Search
-			if (layer.ShapeType == ShapeTypeConstants.moPolygon)
+			if (layer.ShapeType == ShapeTypeConstants.moShapeTypePolygon)
 				tRecs = layer.SearchShape(point, SearchMethodConstants.moPointInPolygon, "");
 			// Default - Not a polygon.
 			else

@@ -300,8 +300,8 @@ namespace MOLTLegend
 			Brush b;
 
 			// If it's a polygon then draw it's inside
-			if ((this.MapLayer.ShapeType==ShapeTypeConstants.moPolygon) && (this.MapLayer.Symbol.Style!=1)
-				|| (this.MapLayer.ShapeType!=ShapeTypeConstants.moPolygon))
+			if ((this.MapLayer.ShapeType==ShapeTypeConstants.moShapeTypePolygon) && (this.MapLayer.Symbol.Style!=1)
+				|| (this.MapLayer.ShapeType!=ShapeTypeConstants.moShapeTypePolygon))
 			{			
 				b = new SolidBrush(System.Drawing.ColorTranslator.FromOle((int)this.MapLayer.Symbol.Color));
 				// Inset by one pixel on every side. For the 20x16 box this fills an 18x14
@@ -331,7 +331,7 @@ namespace MOLTLegend
 				MapLayer.Symbol.Color = frmLegendItemProps.Symbol.Color;
 				// The outline colour is copied only for polygons. Other shape types keep their
 				// current outline colour.
-				if (MapLayer.ShapeType == ShapeTypeConstants.moPolygon)
+				if (MapLayer.ShapeType == ShapeTypeConstants.moShapeTypePolygon)
 				 MapLayer.Symbol.OutlineColor = frmLegendItemProps.Symbol.OutlineColor;
 				MapLayer.Symbol.Size = frmLegendItemProps.Symbol.Size;
 				MapLayer.Symbol.Style = frmLegendItemProps.Symbol.Style;

@@ -157,7 +157,7 @@ namespace MOLTLegend
 			mapLayer.Symbol.Size = (short)int.Parse((String)ht["Size"]);
 			// The outline colour is applied only to polygons. ShapeType can be tested here because
 			// File has already been set.
-			if (mapLayer.ShapeType == ShapeTypeConstants.moPolygon )
+			if (mapLayer.ShapeType == ShapeTypeConstants.moShapeTypePolygon )
 				mapLayer.Symbol.OutlineColor = (uint)int.Parse((String)ht["OutlineColor"]);
 							
 			AddLayer(ref mapLayer);
@@ -450,8 +450,9 @@ namespace MOLTLegend
 		/// <param name="fstr"></param>
 		public void Read(System.IO.TextReader fstr)
 		{
-			// The legend is cleared before the saved layers are added back.
+			// The legend and the map's layers are cleared before the saved layers are added back.
 			LegPanel.Controls.Clear();
+			MapObj.Layers.Clear();
 			Hashtable ht = FileParser.GetProperties(fstr,1);
 			int count=int.Parse((String)ht["Layer Count"]);
 			for (int i=0;i<count;i++)

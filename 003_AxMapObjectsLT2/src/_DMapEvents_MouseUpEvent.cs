@@ -1,0 +1,21 @@
+namespace AxMapObjectsLT2
+{
+    /// <summary>
+    /// Arguments for MouseUp: the VB button and shift codes and the position in pixels.
+    /// </summary>
+    public class _DMapEvents_MouseUpEvent
+    {
+        public short button;
+        public short shift;
+        public int x;
+        public int y;
+
+        public _DMapEvents_MouseUpEvent(short button, short shift, int x, int y)
+        {
+            this.button = button;
+            this.shift = shift;
+            this.x = x;
+            this.y = y;
+        }
+    }
+}
