@@ -110,11 +110,15 @@ namespace Tests
         }
 
         [Fact]
-        public void EscapeRestoresTheTitleAndLeavingTheBoxCommitsTheTypedOne()
+        public void EscapeRestoresTheTitleAndEnterLeavesTheBoxCommittingTheTypedOne()
         {
             legend.AddLayer(TestShapes.Polygons(dir));
             LegendItem item = legend[0];
             TextBox text = (TextBox)Part(item, "LegText");
+            Form form = new Form();
+            form.Controls.Add(legend);
+            form.Show();
+            text.Focus();
 
             TestShapes.Raise(text, "OnDoubleClick", EventArgs.Empty);
             Assert.False(text.ReadOnly);
@@ -122,11 +126,14 @@ namespace Tests
             TestShapes.Raise(text, "OnKeyPress", new KeyPressEventArgs((char)27));
             Assert.Equal("parcels", text.Text);
 
+            text.Focus();
             TestShapes.Raise(text, "OnDoubleClick", EventArgs.Empty);
             text.Text = "Sections";
-            TestShapes.Raise(text, "OnValidated", EventArgs.Empty);
+            TestShapes.Raise(text, "OnKeyPress", new KeyPressEventArgs((char)13));
+            Application.DoEvents();
             Assert.Equal("Sections", item.Title);
             Assert.True(text.ReadOnly);
+            form.Close();
         }
 
         [Fact]

@@ -67,11 +67,13 @@ namespace MapObjectsLT2
                         {
                             ShapeType = ShapeTypeConstants.moShapeTypeLine;
                             Symbol.SymbolType = SymbolTypeConstants.moLineSymbol;
+                            Symbol.Color = (uint)ColorConstants.moBlue;
                         }
                         else
                         {
                             ShapeType = reader.ShapeType.IsPoint() ? ShapeTypeConstants.moShapeTypePoint : ShapeTypeConstants.moShapeTypeMultipoint;
                             Symbol.SymbolType = SymbolTypeConstants.moPointSymbol;
+                            Symbol.Color = (uint)ColorConstants.moRed;
                             Symbol.Size = 6;
                         }
                     }
