@@ -6,8 +6,9 @@ namespace MapObjectsLT2
 
     /// <summary>
     /// Coclass interfaces: each names the object by the interface of its class and takes that
-    /// interface's Guid, and its CoClass is what "new" on it creates. Those that only appear in a
-    /// declaration extend nothing and have no members.
+    /// interface's Guid, and its CoClass is what "new" on it creates (for MapLayer, the stand-in in
+    /// stubs/MapObjectsLT2). Those with no interface of their own only appear in declarations and
+    /// have no members.
     /// </summary>
     [ComImport, Guid("230F6F3B-5B15-11D3-9F65-00C04F796AAD"), CoClass(typeof(MapClass))]
     public interface Map : _DMap
