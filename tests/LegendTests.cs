@@ -110,6 +110,28 @@ namespace Tests
         }
 
         [Fact]
+        public void PropsShowsTheStyleTakesTheListedOneAndStaysOpenOnASizeThatIsNoNumber()
+        {
+            Symbol symbol = new MapObjectsLT2.Symbol();
+            symbol.Style = (short)LineStyleConstants.moDotLine;
+            LegendItemProps props = new LegendItemProps(ShapeTypeConstants.moShapeTypeLine);
+            props.Symbol = symbol;
+            ComboBox styles = (ComboBox)props.Controls["cmbStyle"];
+            Assert.Equal("Dot Line", styles.SelectedItem);
+
+            styles.SelectedIndex = (int)LineStyleConstants.moDashLine;
+            TestShapes.Raise(props.Controls["bOK"], "OnClick", EventArgs.Empty);
+            Assert.Equal((short)LineStyleConstants.moDashLine, symbol.Style);
+
+            uint color = symbol.Color;
+            props.Controls["bColor"].BackColor = Color.FromArgb(255, 0, 0);
+            props.Controls["txtThickness"].Text = "wide";
+            TestShapes.Raise(props.Controls["bOK"], "OnClick", EventArgs.Empty);
+            Assert.Equal(DialogResult.None, props.DialogResult);
+            Assert.Equal(color, symbol.Color);
+        }
+
+        [Fact]
         public void EscapeRestoresTheTitleAndEnterLeavesTheBoxCommittingTheTypedOne()
         {
             legend.AddLayer(TestShapes.Polygons(dir));
@@ -142,6 +164,9 @@ namespace Tests
             AddNamed("A", "B", "C");
             int changes = 0;
             legend.LayersChanged += lm => changes++;
+            // A click on the legend's own area deletes nothing.
+            TestShapes.Raise(legend, "OnClick", EventArgs.Empty);
+            Assert.Equal(3, legend.LegendCount);
             // New items start selected; a click on a title toggles it.
             foreach (int i in new[] { 0, 2 })
                 TestShapes.Raise(Part(legend[i], "LegText"), "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
@@ -184,6 +209,12 @@ namespace Tests
             TestShapes.Raise(title, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 5, 70, 0));
             Assert.Equal(new[] { "A", "B", "C", "D", "E" }, Titles());
             Assert.Equal(Titles(), MapNames(map));
+
+            // A drag past the bottom stops at the last row.
+            title = Part(legend[2], "LegText");
+            TestShapes.Raise(title, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+            TestShapes.Raise(title, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 5, 150, 0));
+            Assert.Equal(new[] { "A", "B", "D", "E", "C" }, Titles());
         }
     }
 }

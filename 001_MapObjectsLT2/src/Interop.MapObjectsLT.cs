@@ -215,12 +215,12 @@ namespace MapObjectsLT2
 	}
 
 	/// <summary>
-	/// The default member is named IMoFields, so default access on a recordset goes to its field
+	/// The default member is Fields, so default access on a recordset goes to its field
 	/// collection, not to a row value.
 	/// </summary>
 	[Guid("ABC866DD-7C46-11D3-9F75-00C04F796AAD")]
 	[TypeLibType(TypeLibTypeFlags.FCanCreate)]
-	[DefaultMember("IMoFields")]
+	[DefaultMember("Fields")]
 	[ClassInterface(ClassInterfaceType.None)]
 	[ComImport]
 	public class RecordsetClass : IMoRecordset, Recordset

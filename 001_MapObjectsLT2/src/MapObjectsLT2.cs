@@ -679,7 +679,7 @@ namespace MapObjectsLT2
 	[Guid("ABC866DC-7C46-11D3-9F75-00C04F796AAD"),
 	    InterfaceType((short)2)]
 	[TypeLibType((short)0x1000)]
-	[DefaultMember("IMoFields")]
+	[DefaultMember("Fields")]
 	[ComImport()]
 	public interface IMoRecordset
 	{

@@ -10,8 +10,8 @@ namespace FP
 		}
 
 		// Given a TextReader (fstr) nprops deep, read
-		// nprops lines of text from the TextReader
-		// and add them to the hashtable
+		// up to nprops lines of text from the TextReader
+		// and add their Key:value pairs to the hashtable
 		public static System.Collections.Hashtable
 		GetProperties(System.IO.TextReader fstr, int nprops)
 		{
@@ -20,8 +20,14 @@ namespace FP
 
 			for (int i=0; i<nprops; i++) {
 				string oneline = fstr.ReadLine();
+				// The input may end first; the properties read so far are returned.
+				if (oneline == null)
+					break;
 				// Splits at the first colon only, so "a:b:c" gives key "a" and value "b:c".
 				int eqpos = oneline.IndexOf(":");
+				// A line with no colon holds no property and is skipped.
+				if (eqpos < 0)
+					continue;
 				string key = oneline.Substring(0,eqpos);
 				string val = oneline.Substring(eqpos+1,
 					oneline.Length - eqpos - 1);

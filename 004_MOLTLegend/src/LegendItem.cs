@@ -307,14 +307,19 @@ namespace MOLTLegend
 				// Inset by one pixel on every side. For the 20x16 box this fills an 18x14
 				// rectangle from (1,1).
 				g.FillRectangle	(b,1,1,pbSymbol.Width-2,pbSymbol.Height-2);
+				b.Dispose();
 			}
 			
 			// Always Draw it's outline. Polygon or not.
 			Pen p = new Pen(System.Drawing.ColorTranslator.FromOle((int)this.MapLayer.Symbol.OutlineColor));
 			g.DrawRectangle(p,1,1,pbSymbol.Width-2,pbSymbol.Height-2); 
+			p.Dispose();
+			g.Dispose();
 			
-			
+			Image hOld = this.pbSymbol.Image;
 			this.pbSymbol.Image =hSymbol;
+			if (hOld != null)
+				hOld.Dispose();
 			pbSymbol.Invalidate();
 					   
 		}
@@ -339,6 +344,7 @@ namespace MOLTLegend
 				this.LM.RefreshMap(this.MapLayer);
 				UpdateSymbol();
 			}
+			frmLegendItemProps.Dispose();
 		}
 
 		private void LegText_Validated(object sender, System.EventArgs e)

@@ -219,15 +219,21 @@ namespace MOLTLegend
         }
 
         /// <summary>
-        /// Fields are written in this order, so if the size text is not numeric, Convert throws
-        /// after both colours are already set. Hollow maps to style 1 and anything else to style 0.
+        /// Size text that is not a number keeps the dialog open and changes nothing. A change to
+        /// the hollow box sets style 1 when checked and 0 when cleared; otherwise the style list's
+        /// choice is the style.
         /// </summary>
         private void bOK_Click(object sender, System.EventArgs e)
         {
+            short size;
+            if (!short.TryParse(txtThickness.Text, out size)) { DialogResult = DialogResult.None; return; }
             ((IMoSymbol)Symbol).Color = (uint)ColorTranslator.ToOle(bColor.BackColor);
             ((IMoSymbol)Symbol).OutlineColor = (uint)ColorTranslator.ToOle(bOutlineColor.BackColor);
-            ((IMoSymbol)Symbol).Size = (short)Convert.ToInt32(txtThickness.Text);            
-            ((IMoSymbol)Symbol).Style = (short) (chkHollow.Checked ? 1 : 0);           
+            ((IMoSymbol)Symbol).Size = size;
+            short style = ((IMoSymbol)Symbol).Style;
+            if (chkHollow.Checked != (style == 1)) style = (short)(chkHollow.Checked ? 1 : 0);
+            else if (cmbStyle.SelectedIndex >= 0) style = (short)cmbStyle.SelectedIndex;
+            ((IMoSymbol)Symbol).Style = style;
         }
 
         private void bCancel_Click(object sender, System.EventArgs e)
@@ -249,7 +255,7 @@ namespace MOLTLegend
                 bColor.BackColor =  ColorTranslator.FromOle((int)((IMoSymbol)_Symbol).Color);
                 bOutlineColor.BackColor = ColorTranslator.FromOle((int)((IMoSymbol)_Symbol).OutlineColor);
                 txtThickness.Text = Convert.ToString(((IMoSymbol)Symbol).Size);
-                cmbStyle.SelectedItem = ((IMoSymbol)Symbol).Style;
+                cmbStyle.SelectedIndex = ((IMoSymbol)Symbol).Style < cmbStyle.Items.Count ? ((IMoSymbol)Symbol).Style : -1;
                 // Only style 1 counts as hollow. Every other style value clears the box.
                 chkHollow.Checked = (((IMoSymbol)_Symbol).Style == 1 ? true : false);
             }

@@ -93,7 +93,6 @@ namespace MOLTLegend
 			this.Controls.Add(this.LegPanel);
 			this.Name = "LegendManager";
 			this.Size = new System.Drawing.Size(136, 130);
-			this.Click += new System.EventHandler(this.miDelete_Click);
 			this.ResumeLayout(false);
 
 		}
@@ -228,6 +227,8 @@ namespace MOLTLegend
 				}			
 			}
 
+			// A drag past the first or last item stops at that end.
+			newIndex = Math.Max(0, Math.Min(newIndex, LegPanel.Controls.Count - 1));
 			Trace.WriteLine("Dragged to #"+newIndex);
 
 			if (selectedField != newIndex)
@@ -393,6 +394,7 @@ namespace MOLTLegend
 				if (li.Active)
 				{
 					LegPanel.Controls.Remove(li);
+					li.Dispose();
 				}
 				else
 				{
@@ -450,7 +452,10 @@ namespace MOLTLegend
 		/// <param name="fstr"></param>
 		public void Read(System.IO.TextReader fstr)
 		{
-			// The legend and the map's layers are cleared before the saved layers are added back.
+			// The legend's items are disposed and the legend and the map's layers cleared before the
+			// saved layers are added back.
+			for (int i = LegPanel.Controls.Count - 1; i >= 0; i--)
+				LegPanel.Controls[i].Dispose();
 			LegPanel.Controls.Clear();
 			MapObj.Layers.Clear();
 			Hashtable ht = FileParser.GetProperties(fstr,1);
