@@ -138,12 +138,12 @@ namespace MapObjectsLT2
     /// <summary>
     /// Source events of the map class, as the class declares them.
     /// </summary>
-    [ComVisible(false), TypeLibType((short) 0x10)]
+    [ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
     public interface _DMapEvents_Event
     {
     }
 
-    [ComImport, TypeLibType((short) 0x1000), Guid("34623CF6-9597-4579-B93F-0554C8703955"), InterfaceType((short) 2)]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDispatchable), Guid("34623CF6-9597-4579-B93F-0554C8703955"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface IMoField
     {
         [DispId(1)]
@@ -155,7 +155,7 @@ namespace MapObjectsLT2
     /// ColorConstants); Style is a FillStyleConstants, LineStyleConstants or MarkerStyleConstants
     /// value as SymbolType says.
     /// </summary>
-    [ComImport, TypeLibType((short) 0x1000), Guid("8446F3CF-CAB9-494B-8B6A-B97B6CED51A3"), InterfaceType((short) 2)]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDispatchable), Guid("8446F3CF-CAB9-494B-8B6A-B97B6CED51A3"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface IMoSymbol
     {
         [DispId(1)]

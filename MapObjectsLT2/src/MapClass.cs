@@ -12,7 +12,7 @@ namespace MapObjectsLT2 {
 	/// </summary>
 	[
  		ComImport(),
-		TypeLibType((short)(TypeLibTypeFlags.FCanCreate | TypeLibTypeFlags.FControl)),
+		TypeLibType(TypeLibTypeFlags.FCanCreate | TypeLibTypeFlags.FControl),
 		Guid("230F6F39-5B15-11D3-9F65-00C04F796AAD"),
 		ComSourceInterfaces("MapObjectsLT2._DMapEvents\0\0"),
 		ClassInterface (ClassInterfaceType.None),
@@ -168,99 +168,99 @@ namespace MapObjectsLT2 {
 		/// them to close the gaps.
 		/// </summary>
 		[MethodImpl (MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-		[TypeLibFunc((short)(TypeLibFuncFlags.FHidden)), DispId (139)]
+		[TypeLibFunc(TypeLibFuncFlags.FHidden), DispId (139)]
 		[return: MarshalAs(UnmanagedType.Interface)]
 		public extern virtual Layers Wrapper5();
 		[MethodImpl (MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-		[TypeLibFunc((short)(TypeLibFuncFlags.FHidden)), DispId (140)]
+		[TypeLibFunc(TypeLibFuncFlags.FHidden), DispId (140)]
 		[return: MarshalAs(UnmanagedType.Interface)]
 		public extern virtual MapLayer Wrapper6();
 		[MethodImpl (MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-		[TypeLibFunc((short)(TypeLibFuncFlags.FHidden)), DispId (141)]
+		[TypeLibFunc(TypeLibFuncFlags.FHidden), DispId (141)]
 		[return: MarshalAs(UnmanagedType.Interface)]
 		public extern virtual Rectangle Wrapper7();
 		[MethodImpl (MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-		[TypeLibFunc((short)(TypeLibFuncFlags.FHidden)), DispId (142)]
+		[TypeLibFunc(TypeLibFuncFlags.FHidden), DispId (142)]
 		[return: MarshalAs(UnmanagedType.Interface)]
 		public extern virtual Recordset Wrapper8();
 		[MethodImpl (MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-		[TypeLibFunc((short)(TypeLibFuncFlags.FHidden)), DispId (143)]
+		[TypeLibFunc(TypeLibFuncFlags.FHidden), DispId (143)]
 		[return: MarshalAs(UnmanagedType.Interface)]
 		public extern virtual Point Wrapper9();
 		[MethodImpl (MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-		[TypeLibFunc((short)(TypeLibFuncFlags.FHidden)), DispId (144)]
+		[TypeLibFunc(TypeLibFuncFlags.FHidden), DispId (144)]
 		[return: MarshalAs(UnmanagedType.Interface)]
 		public extern virtual Fields Wrapper10();
 		[MethodImpl (MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-		[TypeLibFunc((short)(TypeLibFuncFlags.FHidden)), DispId (145)]
+		[TypeLibFunc(TypeLibFuncFlags.FHidden), DispId (145)]
 		[return: MarshalAs(UnmanagedType.Interface)]
 		public extern virtual Field Wrapper11();
 		[MethodImpl (MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-		[TypeLibFunc((short)(TypeLibFuncFlags.FHidden)), DispId (146)]
+		[TypeLibFunc(TypeLibFuncFlags.FHidden), DispId (146)]
 		[return: MarshalAs(UnmanagedType.Interface)]
 		public extern virtual Polygon Wrapper12();
 		[MethodImpl (MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-		[TypeLibFunc((short)(TypeLibFuncFlags.FHidden)), DispId (147)]
+		[TypeLibFunc(TypeLibFuncFlags.FHidden), DispId (147)]
 		[return: MarshalAs(UnmanagedType.Interface)]
 		public extern virtual Line Wrapper13();
 		[MethodImpl (MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-		[TypeLibFunc((short)(TypeLibFuncFlags.FHidden)), DispId (148)]
+		[TypeLibFunc(TypeLibFuncFlags.FHidden), DispId (148)]
 		[return: MarshalAs(UnmanagedType.Interface)]
 		public extern virtual Points Wrapper14();
 		[MethodImpl (MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-		[TypeLibFunc((short)(TypeLibFuncFlags.FHidden)), DispId (149)]
+		[TypeLibFunc(TypeLibFuncFlags.FHidden), DispId (149)]
 		[return: MarshalAs(UnmanagedType.Interface)]
 		public extern virtual Symbol Wrapper15();
 		[MethodImpl (MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-		[TypeLibFunc((short)(TypeLibFuncFlags.FHidden)), DispId (150)]
+		[TypeLibFunc(TypeLibFuncFlags.FHidden), DispId (150)]
 		[return: MarshalAs(UnmanagedType.Interface)]
 		public extern virtual ValueMapRenderer Wrapper16();
 		[MethodImpl (MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-		[TypeLibFunc((short)(TypeLibFuncFlags.FHidden)), DispId (151)]
+		[TypeLibFunc(TypeLibFuncFlags.FHidden), DispId (151)]
 		[return: MarshalAs(UnmanagedType.Interface)]
 		public extern virtual Strings Wrapper17();
 		[MethodImpl (MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-		[TypeLibFunc((short)(TypeLibFuncFlags.FHidden)), DispId (152)]
+		[TypeLibFunc(TypeLibFuncFlags.FHidden), DispId (152)]
 		[return: MarshalAs(UnmanagedType.Interface)]
 		public extern virtual Statistics Wrapper18();
 		[MethodImpl (MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-		[TypeLibFunc((short)(TypeLibFuncFlags.FHidden)), DispId (153)]
+		[TypeLibFunc(TypeLibFuncFlags.FHidden), DispId (153)]
 		[return: MarshalAs(UnmanagedType.Interface)]
 		public extern virtual ClassBreaksRenderer Wrapper19();
 		[MethodImpl (MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-		[TypeLibFunc((short)(TypeLibFuncFlags.FHidden)), DispId (154)]
+		[TypeLibFunc(TypeLibFuncFlags.FHidden), DispId (154)]
 		[return: MarshalAs(UnmanagedType.Interface)]
 		public extern virtual DotDensityRenderer Wrapper20();
 		[MethodImpl (MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-		[TypeLibFunc((short)(TypeLibFuncFlags.FHidden)), DispId (155)]
+		[TypeLibFunc(TypeLibFuncFlags.FHidden), DispId (155)]
 		[return: MarshalAs(UnmanagedType.Interface)]
 		public extern virtual LabelRenderer Wrapper21();
 		[MethodImpl (MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-		[TypeLibFunc((short)(TypeLibFuncFlags.FHidden)), DispId (158)]
+		[TypeLibFunc(TypeLibFuncFlags.FHidden), DispId (158)]
 		[return: MarshalAs(UnmanagedType.Interface)]
 		public extern virtual Ellipse Wrapper24();
 		[MethodImpl (MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-		[TypeLibFunc((short)(TypeLibFuncFlags.FHidden)), DispId (159)]
+		[TypeLibFunc(TypeLibFuncFlags.FHidden), DispId (159)]
 		[return: MarshalAs(UnmanagedType.Interface)]
 		public extern virtual ImageLayer Wrapper25();
 		[MethodImpl (MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-		[TypeLibFunc((short)(TypeLibFuncFlags.FHidden)), DispId (161)]
+		[TypeLibFunc(TypeLibFuncFlags.FHidden), DispId (161)]
 		[return: MarshalAs(UnmanagedType.Interface)]
 		public extern virtual TextSymbol Wrapper27();
 		[MethodImpl (MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-		[TypeLibFunc((short)(TypeLibFuncFlags.FHidden)), DispId (162)]
+		[TypeLibFunc(TypeLibFuncFlags.FHidden), DispId (162)]
 		[return: MarshalAs(UnmanagedType.Interface)]
 		public extern virtual TableDesc Wrapper28();
 		[MethodImpl (MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-		[TypeLibFunc((short)(TypeLibFuncFlags.FHidden)), DispId (165)]
+		[TypeLibFunc(TypeLibFuncFlags.FHidden), DispId (165)]
 		[return: MarshalAs(UnmanagedType.Interface)]
 		public extern virtual Parts Wrapper31();
 		[MethodImpl (MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-		[TypeLibFunc((short)(TypeLibFuncFlags.FHidden)), DispId (177)]
+		[TypeLibFunc(TypeLibFuncFlags.FHidden), DispId (177)]
 		[return: MarshalAs(UnmanagedType.Interface)]
 		public extern virtual GroupRenderer Wrapper43();
 		[MethodImpl (MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-		[TypeLibFunc((short)(TypeLibFuncFlags.FHidden)), DispId (179)]
+		[TypeLibFunc(TypeLibFuncFlags.FHidden), DispId (179)]
 		[return: MarshalAs(UnmanagedType.Interface)]
 		public extern virtual LabelPlacer Wrapper45();
 		/// <summary>

@@ -10,7 +10,7 @@ namespace MapObjectsLT2 {
 	/// </summary>
 	[ComImport,
 		Guid("ABC866D9-7C46-11D3-9F75-00C04F796AAD"),
-		TypeLibType((short)(TypeLibTypeFlags.FCanCreate)),
+		TypeLibType(TypeLibTypeFlags.FCanCreate),
 		ClassInterface (ClassInterfaceType.None)
 	]
 	public class MapLayerClass :

@@ -131,7 +131,7 @@ namespace MapObjectsLT2
 	/// </summary>
 	[Guid("755CF0B4-7CD4-11D3-9F75-00C04F796AAD"),
 	    ClassInterface(ClassInterfaceType.None)]
-	[TypeLibType((short)2)]
+	[TypeLibType(TypeLibTypeFlags.FCanCreate)]
 	[ComImport()]
 	public class EllipseClass : IMoEllipse, Ellipse
 	{
@@ -161,7 +161,7 @@ namespace MapObjectsLT2
 	/// </summary>
 	[Guid("755CF096-7CD4-11D3-9F75-00C04F796AAD"),
 	    ClassInterface(ClassInterfaceType.None)]
-	[TypeLibType((short)2)]
+	[TypeLibType(TypeLibTypeFlags.FCanCreate)]
 	[ComImport()]
 	[DefaultMember("_Item")]
 	public class FieldsClass : IMoFields, Fields
@@ -180,7 +180,7 @@ namespace MapObjectsLT2
 		/// while keeping it callable.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
-		[TypeLibFunc(0x40)]
+		[TypeLibFunc(TypeLibFuncFlags.FHidden)]
 		[DispId(0)]
 		[return: MarshalAs(UnmanagedType.Interface)]
 		public virtual extern Field _Item([MarshalAs(UnmanagedType.Struct), In]object Item);
@@ -192,7 +192,7 @@ namespace MapObjectsLT2
 
 	[Guid("755CF0BF-7CD4-11D3-9F75-00C04F796AAD"),
 	    ClassInterface(ClassInterfaceType.None)]
-	[TypeLibType((short)2)]
+	[TypeLibType(TypeLibTypeFlags.FCanCreate)]
 	[ComImport()]
 	public class GroupRendererClass : IMoGroupRenderer, GroupRenderer
 	{
@@ -219,8 +219,8 @@ namespace MapObjectsLT2
 	/// matter.
 	/// </summary>
 	[Guid("755CF0AC-7CD4-11D3-9F75-00C04F796AAD"),
-	    InterfaceType((short)2)]
-	[TypeLibType((short)0x1000)]
+	    InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+	[TypeLibType(TypeLibTypeFlags.FDispatchable)]
 	[ComImport()]
 	public interface IMoClassBreaksRenderer
 	{
@@ -259,8 +259,8 @@ namespace MapObjectsLT2
 	#region Interface IMoEllipse
 
 	[Guid("755CF0B3-7CD4-11D3-9F75-00C04F796AAD"),
-	    InterfaceType((short)2)]
-	[TypeLibType((short)0x1000)]
+	    InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+	[TypeLibType(TypeLibTypeFlags.FDispatchable)]
 	[ComImport()]
 	public interface IMoEllipse
 	{
@@ -280,8 +280,8 @@ namespace MapObjectsLT2
 	#region Interface IMoFields
 
 	[Guid("755CF095-7CD4-11D3-9F75-00C04F796AAD"),
-	    InterfaceType((short)2)]
-	[TypeLibType((short)0x1000)]
+	    InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+	[TypeLibType(TypeLibTypeFlags.FDispatchable)]
 	[ComImport()]
 	[DefaultMember("_Item")]
 	public interface IMoFields
@@ -293,7 +293,7 @@ namespace MapObjectsLT2
 
 		[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
 		[DispId(0)]
-		[TypeLibFunc(0x40)]
+		[TypeLibFunc(TypeLibFuncFlags.FHidden)]
 		[return: MarshalAs(UnmanagedType.Interface)]
 		Field _Item([MarshalAs(UnmanagedType.Struct), In]object Item);
 	}
@@ -303,8 +303,8 @@ namespace MapObjectsLT2
 	#region Interface IMoGroupRenderer
 
 	[Guid("755CF0BE-7CD4-11D3-9F75-00C04F796AAD"),
-	    InterfaceType((short)2)]
-	[TypeLibType((short)0x1000)]
+	    InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+	[TypeLibType(TypeLibTypeFlags.FDispatchable)]
 	[ComImport()]
 	public interface IMoGroupRenderer
 	{
@@ -322,8 +322,8 @@ namespace MapObjectsLT2
 	#region Interface IMoLabelPlacer
 
 	[Guid("755CF0C0-7CD4-11D3-9F75-00C04F796AAD"),
-	    InterfaceType((short)2)]
-	[TypeLibType((short)0x1000)]
+	    InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+	[TypeLibType(TypeLibTypeFlags.FDispatchable)]
 	[ComImport()]
 	public interface IMoLabelPlacer
 	{
@@ -352,8 +352,8 @@ namespace MapObjectsLT2
 	/// type.
 	/// </summary>
 	[Guid("412DAF12-6244-11D3-9F69-00C04F796AAD"),
-	    InterfaceType((short)2)]
-	[TypeLibType((short)0x1000)]
+	    InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+	[TypeLibType(TypeLibTypeFlags.FDispatchable)]
 	[ComImport()]
 	[DefaultMember("_Item")]
 	public interface IMoLayers
@@ -403,7 +403,7 @@ namespace MapObjectsLT2
 
 		[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
 		[DispId(0)]
-		[TypeLibFunc(0x40)]
+		[TypeLibFunc(TypeLibFuncFlags.FHidden)]
 		[return: MarshalAs(UnmanagedType.IDispatch)]
 		object _Item([MarshalAs(UnmanagedType.Struct), In]object Item);
 	}
@@ -417,9 +417,9 @@ namespace MapObjectsLT2
 	/// depends on the component's own type information.
 	/// </summary>
 	[Guid("755CF09B-7CD4-11D3-9F75-00C04F796AAD"),
-	    InterfaceType((short)2)]
+	    InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
 	[DefaultMember("_Parts")]
-	[TypeLibType((short)0x1000)]
+	[TypeLibType(TypeLibTypeFlags.FDispatchable)]
 	[ComImport()]
 	public interface IMoLine
 	{
@@ -446,8 +446,8 @@ namespace MapObjectsLT2
 	#region Interface IMoMapLayer
 
 	[Guid("ABC866D8-7C46-11D3-9F75-00C04F796AAD"),
-	    InterfaceType((short)2)]
-	[TypeLibType((short)0x1000)]
+	    InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+	[TypeLibType(TypeLibTypeFlags.FDispatchable)]
 	[ComImport()]
 	public interface IMoMapLayer
 	{
@@ -535,9 +535,9 @@ namespace MapObjectsLT2
 	#region Interface IMoParts
 
 	[Guid("755CF0BB-7CD4-11D3-9F75-00C04F796AAD"),
-	    InterfaceType((short)2)]
+	    InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
 	[DefaultMember("_Item")]
-	[TypeLibType((short)0x1000)]
+	[TypeLibType(TypeLibTypeFlags.FDispatchable)]
 	[ComImport()]
 	public interface IMoParts
 	{
@@ -548,7 +548,7 @@ namespace MapObjectsLT2
 
 		[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
 		[DispId(0)]
-		[TypeLibFunc(0x40)]
+		[TypeLibFunc(TypeLibFuncFlags.FHidden)]
 		[return: MarshalAs(UnmanagedType.IDispatch)]
 		object _Item([MarshalAs(UnmanagedType.Struct), In]object Item);
 	}
@@ -558,8 +558,8 @@ namespace MapObjectsLT2
 	#region Interface IMoPoint
 
 	[Guid("ABC866DE-7C46-11D3-9F75-00C04F796AAD"),
-	    InterfaceType((short)2)]
-	[TypeLibType((short)0x1000)]
+	    InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+	[TypeLibType(TypeLibTypeFlags.FDispatchable)]
 	[ComImport()]
 	public interface IMoPoint
 	{
@@ -596,8 +596,8 @@ namespace MapObjectsLT2
 	#region Interface IMoPoints
 
 	[Guid("755CF09D-7CD4-11D3-9F75-00C04F796AAD"),
-	    InterfaceType((short)2)]
-	[TypeLibType((short)0x1000)]
+	    InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+	[TypeLibType(TypeLibTypeFlags.FDispatchable)]
 	[DefaultMember("_Item")]
 	[ComImport()]
 	public interface IMoPoints
@@ -634,7 +634,7 @@ namespace MapObjectsLT2
 		/// </summary>
 		[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
 		[DispId(0)]
-		[TypeLibFunc(0x40)]
+		[TypeLibFunc(TypeLibFuncFlags.FHidden)]
 		[return: MarshalAs(UnmanagedType.Interface)]
 		Point _Item([MarshalAs(UnmanagedType.Struct), In]object Item);
 	}
@@ -644,9 +644,9 @@ namespace MapObjectsLT2
 	#region Interface IMoPolygon
 
 	[Guid("755CF099-7CD4-11D3-9F75-00C04F796AAD"),
-	    InterfaceType((short)2)]
+	    InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
 	[DefaultMember("_Parts")]
-	[TypeLibType((short)0x1000)]
+	[TypeLibType(TypeLibTypeFlags.FDispatchable)]
 	[ComImport()]
 	public interface IMoPolygon
 	{
@@ -677,8 +677,8 @@ namespace MapObjectsLT2
 	#region Interface IMoRecordset
 
 	[Guid("ABC866DC-7C46-11D3-9F75-00C04F796AAD"),
-	    InterfaceType((short)2)]
-	[TypeLibType((short)0x1000)]
+	    InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+	[TypeLibType(TypeLibTypeFlags.FDispatchable)]
 	[DefaultMember("Fields")]
 	[ComImport()]
 	public interface IMoRecordset

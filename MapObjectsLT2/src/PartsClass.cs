@@ -11,7 +11,7 @@ namespace MapObjectsLT2 {
 	/// </summary>
 	[ComImport,
 		Guid("755CF0BC-7CD4-11D3-9F75-00C04F796AAD"),
-		TypeLibType((short)(TypeLibTypeFlags.FCanCreate)),
+		TypeLibType(TypeLibTypeFlags.FCanCreate),
 		ClassInterface (ClassInterfaceType.None),
 		DefaultMember ("_Item")
 	]
@@ -30,7 +30,7 @@ namespace MapObjectsLT2 {
 		/// </summary>
 		[MethodImpl (MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
 		[DispId (0)]
-		[TypeLibFunc((short)(TypeLibFuncFlags.FHidden))]
+		[TypeLibFunc(TypeLibFuncFlags.FHidden)]
 		[return: MarshalAs(UnmanagedType.IDispatch)]
 		public extern virtual object _Item(
 			[MarshalAs(UnmanagedType.Struct)] object Item);

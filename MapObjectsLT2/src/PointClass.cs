@@ -7,7 +7,7 @@ namespace MapObjectsLT2 {
 	/// Point wrapper; DistanceTo and GetCrossings accept any automation shape as IDispatch.
 	/// </summary>
 	[
-		TypeLibType((short)(TypeLibTypeFlags.FCanCreate)),
+		TypeLibType(TypeLibTypeFlags.FCanCreate),
 		Guid("ABC866DF-7C46-11D3-9F75-00C04F796AAD"),
 		ClassInterface (ClassInterfaceType.None)
 	]

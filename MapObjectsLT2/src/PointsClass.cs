@@ -11,7 +11,7 @@ namespace MapObjectsLT2 {
 	[ComImport,
 		DefaultMember ("_Item"),
 		Guid("755CF09E-7CD4-11D3-9F75-00C04F796AAD"),
-		TypeLibType((short)(TypeLibTypeFlags.FCanCreate)),
+		TypeLibType(TypeLibTypeFlags.FCanCreate),
 		ClassInterface (ClassInterfaceType.None)
 	]
 	public class PointsClass :
@@ -48,7 +48,7 @@ namespace MapObjectsLT2 {
 		/// </summary>
 		[MethodImpl (MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
 		[DispId (0)]
-		[TypeLibFunc((short)(TypeLibFuncFlags.FHidden))]
+		[TypeLibFunc(TypeLibFuncFlags.FHidden)]
 		[return: MarshalAs(UnmanagedType.Interface)]
 		public extern virtual Point _Item(
 			[MarshalAs(UnmanagedType.Struct)] object Item);

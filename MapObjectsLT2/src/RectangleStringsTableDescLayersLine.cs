@@ -9,7 +9,7 @@ namespace MapObjectsLT2
     /// Dispatch-only interface (InterfaceType 2): every call goes through IDispatch by DispId, so
     /// the DispId values, not the declaration order, must match the component's type library.
     /// </summary>
-    [ComImport, TypeLibType((short) 0x1000), Guid("ABC866DA-7C46-11D3-9F75-00C04F796AAD"), InterfaceType((short) 2)]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDispatchable), Guid("ABC866DA-7C46-11D3-9F75-00C04F796AAD"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface IMoRectangle
     {
         /// <summary>
@@ -47,11 +47,11 @@ namespace MapObjectsLT2
     /// <summary>
     /// DefaultMember "_Item" lets indexer-style access on the collection route to DispId 0.
     /// </summary>
-    [ComImport, TypeLibType((short) 0x1000), DefaultMember("_Item"), InterfaceType((short) 2), Guid("755CF0A8-7CD4-11D3-9F75-00C04F796AAD")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDispatchable), DefaultMember("_Item"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), Guid("755CF0A8-7CD4-11D3-9F75-00C04F796AAD")]
     public interface IMoStrings
     {
         [return: MarshalAs(UnmanagedType.BStr)]
-        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), TypeLibFunc((short) 0x40), DispId(0)]
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FHidden), DispId(0)]
         string _Item([MarshalAs(UnmanagedType.Struct)] object Item);
         [return: MarshalAs(UnmanagedType.BStr)]
         [DispId(3), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
@@ -64,7 +64,7 @@ namespace MapObjectsLT2
         int Find([MarshalAs(UnmanagedType.BStr)] string itemName, [Optional, MarshalAs(UnmanagedType.Struct)] object startPos);
     }
 
-    [ComImport, TypeLibType((short) 0x1000), InterfaceType((short) 2), Guid("755CF0B8-7CD4-11D3-9F75-00C04F796AAD")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDispatchable), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), Guid("755CF0B8-7CD4-11D3-9F75-00C04F796AAD")]
     public interface IMoTableDesc
     {
         [DispId(1)]
@@ -85,7 +85,7 @@ namespace MapObjectsLT2
         short get_FieldScale(short index);
     }
 
-    [ComImport, TypeLibType((short) 0x1000), Guid("755CF0A6-7CD4-11D3-9F75-00C04F796AAD"), InterfaceType((short) 2)]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDispatchable), Guid("755CF0A6-7CD4-11D3-9F75-00C04F796AAD"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface IMoValueMapRenderer
     {
         [return: MarshalAs(UnmanagedType.Interface)]
@@ -147,7 +147,7 @@ namespace MapObjectsLT2
         [DispId(8), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         public virtual extern void MoveToBottom(short index);
         [return: MarshalAs(UnmanagedType.IDispatch)]
-        [DispId(0), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), TypeLibFunc((short) 0x40)]
+        [DispId(0), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FHidden)]
         public virtual extern object _Item([MarshalAs(UnmanagedType.Struct)] object Item);
     }
 
