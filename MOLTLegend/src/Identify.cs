@@ -130,7 +130,7 @@ namespace MOLTLegend
 					int RecordNo = 0;
 					while (!tRecs.EOF)
 					{
-						tTreeNodes[RecordNo] = new TreeNode(((Field)tRecs.Fields.Item(DescripFieldName)).ValueAsString);
+						tTreeNodes[RecordNo] = new TreeNode(tRecs.Fields.Item(DescripFieldName).ValueAsString);
 						// The post-increment makes the stored Tag 1-based: the first record gets
 						// 1. tvThemes_AfterSelect counts from 1 to match.
 						tTreeNodes[RecordNo++].Tag = RecordNo;
@@ -163,7 +163,7 @@ namespace MOLTLegend
 		{
 			Recordset tRecs = null;
 
-			MapObjectsLT2.Point point = mapObj.ToMapPoint((float)X, (float)Y);
+			MapObjectsLT2.Point point = mapObj.ToMapPoint(X, Y);
 
 			// Polygon Search
 			if (layer.ShapeType == ShapeTypeConstants.moShapeTypePolygon)
@@ -208,7 +208,7 @@ namespace MOLTLegend
  
 
 							ListViewItem item = new ListViewItem(Name,-1);								
-							item.SubItems.Add(((Field)tmpRecs.Fields.Item(Name)).ValueAsString);							
+							item.SubItems.Add(tmpRecs.Fields.Item(Name).ValueAsString);							
 
 							lvResults.Items.Add(item);
 						}

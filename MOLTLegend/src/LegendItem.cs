@@ -300,7 +300,7 @@ namespace MOLTLegend
 			Brush b;
 
 			// If it's a polygon then draw it's inside
-			if ((this.MapLayer.ShapeType==ShapeTypeConstants.moShapeTypePolygon) && (this.MapLayer.Symbol.Style!=1)
+			if ((this.MapLayer.ShapeType==ShapeTypeConstants.moShapeTypePolygon) && (this.MapLayer.Symbol.Style!=(short)FillStyleConstants.moTransparentFill)
 				|| (this.MapLayer.ShapeType!=ShapeTypeConstants.moShapeTypePolygon))
 			{			
 				b = new SolidBrush(System.Drawing.ColorTranslator.FromOle((int)this.MapLayer.Symbol.Color));
@@ -358,7 +358,7 @@ namespace MOLTLegend
 		private void LegText_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
 			// Hit Return?
-			if ((int)e.KeyChar == 13)
+			if (e.KeyChar == (char)Keys.Enter)
 			{
 				// Move onto Parent Object.
 				this.Parent.Focus();
@@ -367,7 +367,7 @@ namespace MOLTLegend
 				e.Handled = true;
 			}
 			// Hit Escape?
-			else if ((int)e.KeyChar == 27)
+			else if (e.KeyChar == (char)Keys.Escape)
 			{
 				// The old title is restored before focus leaves, so Validated commits the
 				// unchanged title.

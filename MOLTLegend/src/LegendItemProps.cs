@@ -199,7 +199,7 @@ namespace MOLTLegend
         /// </summary>
         private void bColor_Click(object sender, System.EventArgs e)
         {
-            colorDlg.Color = ColorTranslator.FromOle((int)((IMoSymbol)Symbol).Color);
+            colorDlg.Color = ColorTranslator.FromOle((int)Symbol.Color);
             if (colorDlg.ShowDialog(this) == DialogResult.OK) {
                 bColor.BackColor = colorDlg.Color;
             }
@@ -211,7 +211,7 @@ namespace MOLTLegend
         /// </summary>
         private void bOutlineColor_Click(object sender, System.EventArgs e)
         {
-            colorDlg.Color = ColorTranslator.FromOle((int)((IMoSymbol)Symbol).OutlineColor);
+            colorDlg.Color = ColorTranslator.FromOle((int)Symbol.OutlineColor);
             if (colorDlg.ShowDialog(this) == DialogResult.OK) {
                 bOutlineColor.BackColor = colorDlg.Color;
             } 
@@ -227,13 +227,13 @@ namespace MOLTLegend
         {
             short size;
             if (!short.TryParse(txtThickness.Text, out size)) { DialogResult = DialogResult.None; return; }
-            ((IMoSymbol)Symbol).Color = (uint)ColorTranslator.ToOle(bColor.BackColor);
-            ((IMoSymbol)Symbol).OutlineColor = (uint)ColorTranslator.ToOle(bOutlineColor.BackColor);
-            ((IMoSymbol)Symbol).Size = size;
-            short style = ((IMoSymbol)Symbol).Style;
-            if (chkHollow.Checked != (style == 1)) style = (short)(chkHollow.Checked ? 1 : 0);
+            Symbol.Color = (uint)ColorTranslator.ToOle(bColor.BackColor);
+            Symbol.OutlineColor = (uint)ColorTranslator.ToOle(bOutlineColor.BackColor);
+            Symbol.Size = size;
+            short style = Symbol.Style;
+            if (chkHollow.Checked != (style == (short)FillStyleConstants.moTransparentFill)) style = (short)(chkHollow.Checked ? FillStyleConstants.moTransparentFill : FillStyleConstants.moSolidFill);
             else if (cmbStyle.SelectedIndex >= 0) style = (short)cmbStyle.SelectedIndex;
-            ((IMoSymbol)Symbol).Style = style;
+            Symbol.Style = style;
         }
 
         private void bCancel_Click(object sender, System.EventArgs e)
@@ -252,12 +252,12 @@ namespace MOLTLegend
             set 
             { 
                 _Symbol = value;
-                bColor.BackColor =  ColorTranslator.FromOle((int)((IMoSymbol)_Symbol).Color);
-                bOutlineColor.BackColor = ColorTranslator.FromOle((int)((IMoSymbol)_Symbol).OutlineColor);
-                txtThickness.Text = Convert.ToString(((IMoSymbol)Symbol).Size);
-                cmbStyle.SelectedIndex = ((IMoSymbol)Symbol).Style < cmbStyle.Items.Count ? ((IMoSymbol)Symbol).Style : -1;
+                bColor.BackColor =  ColorTranslator.FromOle((int)_Symbol.Color);
+                bOutlineColor.BackColor = ColorTranslator.FromOle((int)_Symbol.OutlineColor);
+                txtThickness.Text = Convert.ToString(Symbol.Size);
+                cmbStyle.SelectedIndex = Symbol.Style < cmbStyle.Items.Count ? Symbol.Style : -1;
                 // Only style 1 counts as hollow. Every other style value clears the box.
-                chkHollow.Checked = (((IMoSymbol)_Symbol).Style == 1 ? true : false);
+                chkHollow.Checked = _Symbol.Style == (short)FillStyleConstants.moTransparentFill;
             }
         }
     }

@@ -112,7 +112,7 @@ namespace MOLTLegend
 
 			MapObj.Layers.Add(mapLayer);
 		
-			LegendItem li = new LegendItem(this,mapLayer,(short)LegPanel.Controls.Count,mapLayer.Name,mapLayer.File.ToString());			
+			LegendItem li = new LegendItem(this,mapLayer,(short)LegPanel.Controls.Count,mapLayer.Name,mapLayer.File);			
 
 			// Count is read before Add, so the new item's Index equals its position, and it is
 			// stacked directly below the last item. For example, with 2 items of height 32, the
@@ -426,8 +426,6 @@ namespace MOLTLegend
 		public void ShowContextMenu(int X,int Y,LegendItem li)
 		{
 			
-			int Index = LegPanel.Controls.IndexOf(li);
-
 			this.contextMenu1.Show(this,LegPanel.PointToClient(Cursor.Position));
 		}
 
@@ -485,10 +483,10 @@ namespace MOLTLegend
 		{
 			
 			
-			MapObjectsLT2.Symbol symBoober = new MapObjectsLT2.Symbol();
-			symBoober.SymbolType = SymbolTypeConstants.moFillSymbol;
-			symBoober.Style=0;
-			symBoober.Color=65535;
+			MapObjectsLT2.Symbol highlight = new MapObjectsLT2.Symbol();
+			highlight.SymbolType = SymbolTypeConstants.moFillSymbol;
+			highlight.Style=(short)FillStyleConstants.moSolidFill;
+			highlight.Color=(uint)ColorConstants.moYellow;
 
 			// e.index is used as a legend position, which holds only while UpdateMap keeps both
 			// lists in the same order.
@@ -497,7 +495,7 @@ namespace MOLTLegend
 			// above its own layer.
 			if (li.SelectedRecs != null && !li.SelectedRecs.EOF )
 			{				
-				MapObj.DrawShape(li.SelectedRecs,symBoober);
+				MapObj.DrawShape(li.SelectedRecs,highlight);
 				
 			}
 		}
