@@ -32,37 +32,27 @@ namespace AxMapObjectsLT2
         /// </summary>
         public virtual void MouseDown(short button, short shift, int x, int y)
         {
-            _DMapEvents_MouseDownEvent mde
-                = new _DMapEvents_MouseDownEvent(button, shift, x, y);
-            this.parent.RaiseOnMouseDownEvent(parent, mde);
+            this.parent.RaiseOnMouseDownEvent(parent, new _DMapEvents_MouseDownEvent(button, shift, x, y));
         }
 
         public virtual void MouseUp(short button, short shift, int x, int y)
         {
-            _DMapEvents_MouseUpEvent mue
-                = new _DMapEvents_MouseUpEvent(button, shift, x, y);
-            this.parent.RaiseOnMouseUpEvent(parent, mue);
+            this.parent.RaiseOnMouseUpEvent(parent, new _DMapEvents_MouseUpEvent(button, shift, x, y));
         }
 
         public virtual void MouseMove(short button, short shift, int x, int y)
         {
-            _DMapEvents_MouseMoveEvent mme
-                = new _DMapEvents_MouseMoveEvent(button, shift, x, y);
-            this.parent.RaiseOnMouseMoveEvent(parent, mme);
+            this.parent.RaiseOnMouseMoveEvent(parent, new _DMapEvents_MouseMoveEvent(button, shift, x, y));
         }
 
         public virtual void KeyDown(short keyCode, short shift)
         {
-            _DMapEvents_KeyDownEvent kde
-                = new _DMapEvents_KeyDownEvent(keyCode, shift);
-            this.parent.RaiseOnKeyDownEvent(parent, kde);
+            this.parent.RaiseOnKeyDownEvent(parent, new _DMapEvents_KeyDownEvent(keyCode, shift));
         }
 
         public virtual void KeyPress(short keyAscii)
         {
-            _DMapEvents_KeyPressEvent kpe
-                = new _DMapEvents_KeyPressEvent(keyAscii);
-            this.parent.RaiseOnKeyPressEvent(parent, kpe);
+            this.parent.RaiseOnKeyPressEvent(parent, new _DMapEvents_KeyPressEvent(keyAscii));
         }
 
         /// <summary>
@@ -70,41 +60,32 @@ namespace AxMapObjectsLT2
         /// </summary>
         public virtual void DrawingCanceled()
         {
-            System.EventArgs e = new System.EventArgs();
-            this.parent.RaiseOnDrawingCanceled(parent, e);
+            this.parent.RaiseOnDrawingCanceled(parent, new System.EventArgs());
         }
 
         public virtual void BeforeLayerDraw(short index, int hDC)
         {
-            _DMapEvents_BeforeLayerDrawEvent blde
-                = new _DMapEvents_BeforeLayerDrawEvent(index, hDC);
-            this.parent.RaiseOnBeforeLayerDraw(parent, blde);
+            this.parent.RaiseOnBeforeLayerDraw(parent, new _DMapEvents_BeforeLayerDrawEvent(index, hDC));
         }
 
         public virtual void AfterLayerDraw(short index, bool canceled, int hDC)
         {
-            _DMapEvents_AfterLayerDrawEvent alde
-                = new _DMapEvents_AfterLayerDrawEvent(index, canceled, hDC);
-            this.parent.RaiseOnAfterLayerDraw(parent, alde);
+            this.parent.RaiseOnAfterLayerDraw(parent, new _DMapEvents_AfterLayerDrawEvent(index, canceled, hDC));
         }
 
         public virtual void Click()
         {
-            System.EventArgs e = new System.EventArgs();
-            this.parent.RaiseOnClickEvent(parent, e);
+            this.parent.RaiseOnClickEvent(parent, new System.EventArgs());
         }
 
         public virtual void DblClick()
         {
-            System.EventArgs e = new System.EventArgs();
-            this.parent.RaiseOnDblClick(parent, e);
+            this.parent.RaiseOnDblClick(parent, new System.EventArgs());
         }
 
         public virtual void DropFiles(object fileNames, int x, int y)
         {
-            _DMapEvents_DropFilesEvent dfe
-                = new _DMapEvents_DropFilesEvent(fileNames, x, y);
-            this.parent.RaiseOnDropFiles(parent, dfe);
+            this.parent.RaiseOnDropFiles(parent, new _DMapEvents_DropFilesEvent(fileNames, x, y));
         }
 
         /// <summary>
@@ -126,9 +107,7 @@ namespace AxMapObjectsLT2
 
         public virtual void DrawError(short index)
         {
-            _DMapEvents_DrawErrorEvent dee
-                = new _DMapEvents_DrawErrorEvent(index);
-            this.parent.RaiseOnDrawError(parent, dee);
+            this.parent.RaiseOnDrawError(parent, new _DMapEvents_DrawErrorEvent(index));
         }
     }
 }
