@@ -24,13 +24,13 @@ namespace FP
 				if (oneline == null)
 					break;
 				// Splits at the first colon only, so "a:b:c" gives key "a" and value "b:c".
-				int eqpos = oneline.IndexOf(":");
+				int colonpos = oneline.IndexOf(":");
 				// A line with no colon holds no property and is skipped.
-				if (eqpos < 0)
+				if (colonpos < 0)
 					continue;
-				string key = oneline.Substring(0,eqpos);
-				string val = oneline.Substring(eqpos+1,
-					oneline.Length - eqpos - 1);
+				string key = oneline.Substring(0,colonpos);
+				string val = oneline.Substring(colonpos+1,
+					oneline.Length - colonpos - 1);
 				// A repeated key keeps the last line's value.
 				ht[key]=val;
 			}
